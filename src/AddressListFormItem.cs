@@ -15,7 +15,7 @@ namespace ui
 	/// </summary>
 	public	class AddressListFormItem : UserControl
 	{	
-		AddressListForm.AddressItemEvent	callback;
+		FormAddressList.AddressItemEvent	callback;
 		//
 		public	bool			main;
 		bool					canSelect;
@@ -31,7 +31,7 @@ namespace ui
 		private	PictureBox		coin;
 		private	PictureBox		arrow;
 
-		public	AddressListFormItem(	WalletAddress adr,string symbol,	AddressListForm.AddressItemEvent callback	)
+		public	AddressListFormItem(	WalletAddress adr,string symbol,	FormAddressList.AddressItemEvent callback	)
 		{
 			InitializeComponent();
 

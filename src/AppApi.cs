@@ -1,4 +1,4 @@
-using LitJson2;
+using LitJson;
 using System;
 using System.Net;
 using System.Reflection;
@@ -11,7 +11,7 @@ namespace ui
 
         private string apiLogin = "API_LOGIN";
         private string apiPassword = "API_PASSWORD";
-        private string apiUrl = "https://miningpool.example/api/app";
+        private string apiUrl = Environment.GetEnvironmentVariable("UI_API_URL") ?? "https://miningpool.example/api/app";
 
         private CredentialCache credentialCache;
         private WebClient client;

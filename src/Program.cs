@@ -7,7 +7,7 @@ namespace ui
 {
     static class Program
     {
-        public static string appUrl = "https://raw.githubusercontent.com/mitera-io/appData/master/";
+        public static string appUrl = Environment.GetEnvironmentVariable("UI_APP_URL") ?? "https://raw.githubusercontent.com/mitera-io/appData/master/";
         public static PrivateFontCollection font;
         public static SettingsData settingsData;
         public static AppConfig appConfig;

@@ -6,7 +6,7 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using Ionic.Zip;
-using LitJson2;
+using LitJson;
 using ui;
 
 namespace ui {
