@@ -37,6 +37,8 @@ namespace ui
 
         public Form1()
         {
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.ClientSize = new Size(760, 472);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;

@@ -219,6 +219,8 @@ namespace ui
             // 
             // FormAddressList
             // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.ClientSize = new Size(395, 400);
             this.Controls.Add(this.h1);

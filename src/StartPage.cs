@@ -91,6 +91,8 @@ namespace ui
             // 
             // StartPage
             // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.Controls.Add(this.panel);
             this.Margin = new Padding(0);
