@@ -27,6 +27,7 @@ namespace ui
         private TextBox name;
         private TextBox address;
         private cButton add;
+        private cButton close;
 
         public FormAddressList(ApiCoin coin, MiningPool.SetPoolAddress setPoolAddress, MiningPool.ChangePoolAddress changePoolAddress)
         {
@@ -50,6 +51,7 @@ namespace ui
             name.Font = font;
             address.Font = font;
             add.setText("Add address");
+            close.setText("Close");
 
             showList();
         }
@@ -140,6 +142,11 @@ namespace ui
             showList();
         }
 
+        private void close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         void clearFields()
         {
             editAdr = null;
@@ -157,6 +164,7 @@ namespace ui
             this.name = new TextBox();
             this.address = new TextBox();
             this.add = new cButton();
+            this.close = new cButton();
             this.SuspendLayout();
             // 
             // h1
@@ -217,6 +225,16 @@ namespace ui
             this.add.Size = new Size(140, 26);
             this.add.Click += new EventHandler(this.add_Click);
             // 
+            // close
+            // 
+            this.close.BackColor = Color.FromArgb(0, 211, 193);
+            this.close.Cursor = Cursors.Hand;
+            this.close.Location = new Point(10, 365);
+            this.close.Name = "close";
+            this.close.Padding = new Padding(1);
+            this.close.Size = new Size(140, 26);
+            this.close.Click += new EventHandler(this.close_Click);
+            // 
             // FormAddressList
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
@@ -230,6 +248,7 @@ namespace ui
             this.Controls.Add(this.addressLabel);
             this.Controls.Add(this.address);
             this.Controls.Add(this.add);
+            this.Controls.Add(this.close);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
