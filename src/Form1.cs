@@ -21,7 +21,6 @@ namespace ui
         /// </summary>
         public static int[] formPosition = new int[4];
 
-        ProgramData programData;
         AppApi appApi;
         StartPage startPage;
         settings settingsPage;
@@ -61,7 +60,7 @@ namespace ui
 
         private void form_Load(object sender, EventArgs e)
         {
-            programData = new ProgramData(appConfigComplete);
+            new ProgramData(appConfigComplete);
         }
 
         private void form_Moved(object sender, EventArgs e)

@@ -42,24 +42,33 @@ public class MiningTests
         page.startMinig(new Dictionary<string, string> { { "BTG", "g1" } }, true);
         MiningPageMiner panel = Assert.Single(TestEnv.Get<List<MiningPageMiner>>(page, "miners"));
         TestEnv.Pump(() => TestEnv.Get<CMD>(panel, "cmd") != null);
-        int pid = TestEnv.Get<System.Diagnostics.Process>(TestEnv.Get<CMD>(panel, "cmd"), "process").Id;
-        string commandLine = "";
-        TestEnv.Pump(() => (commandLine = File.ReadAllText("/proc/" + pid + "/cmdline").Replace('\0', ' ')).Contains("--pec"));
-        Assert.Contains("--server us-btg.mitera.io --port 3358 --user g1.1-workerName", commandLine);
-        Assert.Contains("--cuda_devices 0 1 --api 127.0.0.1:40000 --templimit 75 --fee 0 --pec", commandLine);
+        System.Diagnostics.Process miner = TestEnv.Get<System.Diagnostics.Process>(TestEnv.Get<CMD>(panel, "cmd"), "process");
+        int pid = miner.Id;
+        try
+        {
+            string commandLine = "";
+            TestEnv.Pump(() => (commandLine = File.ReadAllText("/proc/" + pid + "/cmdline").Replace('\0', ' ')).Contains("--pec"));
+            Assert.Contains("--server us-btg.mitera.io --port 3358 --user g1.1-workerName", commandLine);
+            Assert.Contains("--cuda_devices 0 1 --api 127.0.0.1:40000 --templimit 75 --fee 0 --pec", commandLine);
 
-        ListView list = TestEnv.Get<ListView>(page, "efbfList");
-        TestEnv.Click(panel);
-        TestEnv.Pump(() => list.Items.Count == 2);
-        Assert.Equal("1: GPU 1", list.Items[1].Text);
-        Assert.True(int.Parse(list.Items[1].SubItems[1].Text.Split(' ')[0]) < 75);
-        TestEnv.Click(panel);
-        Assert.Empty(list.Items);
-        page.appTick();
+            TestEnv.Pump(() => { try { new TcpClient("127.0.0.1", 40000).Close(); return true; } catch (SocketException) { return false; } });
+            ListView list = TestEnv.Get<ListView>(page, "efbfList");
+            TestEnv.Click(panel);
+            TestEnv.Pump(() => list.Items.Count == 2);
+            Assert.Equal("1: GPU 1", list.Items[1].Text);
+            Assert.True(int.Parse(list.Items[1].SubItems[1].Text.Split(' ')[0]) < 75);
+            TestEnv.Click(panel);
+            Assert.Empty(list.Items);
+            page.appTick();
 
-        page.stopMinig();
-        TestEnv.Pump(() => !Directory.Exists("/proc/" + pid));
-        Assert.Empty(list.Items);
+            page.stopMinig();
+            TestEnv.Pump(() => miner.HasExited);
+            Assert.Empty(list.Items);
+        }
+        finally
+        {
+            if (!miner.HasExited) miner.Kill();
+        }
     }
 
     [Fact]
@@ -92,9 +101,16 @@ public class MiningTests
         TestEnv.Pump(() => TestEnv.Get<CMD>(panel, "cmd") != null);
         System.Diagnostics.Process miner = TestEnv.Get<System.Diagnostics.Process>(TestEnv.Get<CMD>(panel, "cmd"), "process");
 
-        File.Delete(SettingsData.fileName);
-        form.Close();
-        TestEnv.Pump(() => miner.HasExited);
-        Assert.True(new SettingsData().data.program.autostartMining);
+        try
+        {
+            File.Delete(SettingsData.fileName);
+            form.Close();
+            TestEnv.Pump(() => miner.HasExited);
+            Assert.True(new SettingsData().data.program.autostartMining);
+        }
+        finally
+        {
+            if (!miner.HasExited) miner.Kill();
+        }
     }
 }
