@@ -75,12 +75,9 @@ namespace ui
             switch (code)
             {
                 case 0:
-                    foreach (WalletAddress adr in wallets)
-                    {
-                        adr.main = adr == item.adr;
-                    }
                     foreach (AddressListFormItem row in list.Controls)
                     {
+                        row.adr.main = row == item;
                         row.setRadio(row.adr.main);
                     }
                     break;
