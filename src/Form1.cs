@@ -36,6 +36,7 @@ namespace ui
 
         public Form1()
         {
+            this.SuspendLayout();
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
@@ -56,6 +57,7 @@ namespace ui
             Load += new EventHandler(form_Load);
             FormClosing += new FormClosingEventHandler(form_Closing);
             form_Moved(null, null);
+            this.ResumeLayout(false);
         }
 
         private void form_Load(object sender, EventArgs e)
@@ -256,6 +258,7 @@ namespace ui
             // 
             // Form1
             // 
+            this.header.Scale(new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F));
             this.Controls.Add(this.header);
         }
     }
