@@ -13,7 +13,7 @@ namespace ui
     public class Form1 : Form
     {
         public delegate void AppApiComplete(bool ok);
-        public delegate void AppConfigComplete();
+        public delegate void AppConfigComplete(bool ok);
         public delegate void GetStartPage();
 
         /// <summary>
@@ -72,9 +72,15 @@ namespace ui
 
         /// <summary>
         /// Fonts, config and miners are ready: the header can be built and the pool data asked.
+        /// Without them the page says so, in the window's own font.
         /// </summary>
-        void appConfigComplete()
+        void appConfigComplete(bool ok)
         {
+            if (!ok)
+            {
+                showError("The program files could not be loaded.", Font.FontFamily);
+                return;
+            }
             MonoFonts.refresh(Program.font);
             createHeader();
             appApi = new AppApi(appApiComplete);
@@ -84,12 +90,7 @@ namespace ui
         {
             if (!ok)
             {
-                Label error = new Label();
-                error.Dock = DockStyle.Fill;
-                error.TextAlign = ContentAlignment.MiddleCenter;
-                error.Font = new Font(Program.font.Families[0], 14f, FontStyle.Bold);
-                error.Text = "The pool data could not be loaded.";
-                showPage(error);
+                showError("The pool data could not be loaded.", Program.font.Families[0]);
                 return;
             }
             Program.miningConfig.coins = appApi.appData.coins;
@@ -102,6 +103,16 @@ namespace ui
             {
                 startMining();
             }
+        }
+
+        void showError(string text, FontFamily family)
+        {
+            Label error = new Label();
+            error.Dock = DockStyle.Fill;
+            error.TextAlign = ContentAlignment.MiddleCenter;
+            error.Font = new Font(family, 14f, FontStyle.Bold);
+            error.Text = text;
+            showPage(error);
         }
 
         void showPage(Control page)

@@ -17,6 +17,7 @@ namespace ui {
         private List<String> miners;
         private int minerCounter;
         private int fontCounter;
+        private bool minerFailed;
         private string[] fonts = new string[] { "PTS55F_W.ttf", "PTS56F_W.ttf", "PTS75F_W.ttf", "PTS76F_W.ttf" };
 
         public ProgramData(Form1.AppConfigComplete callback) {
@@ -82,18 +83,23 @@ namespace ui {
                 if (minerCounter == 0) {
                     appReady++;
                     if (appReady == 2) {
-                        callback();
+                        callback(true);
                     }
                 }
             }
             catch (JsonException) {
+                callback(false);
             }
             catch (TargetInvocationException) {
+                callback(false);
             }
         }
 
         private void downloadMinerCompleted(object sender, AsyncCompletedEventArgs e) {
             minerCounter--;
+            if (e.Error != null) {
+                minerFailed = true;
+            }
             if (minerCounter == 0) {
                 for (int i = 0; i < miners.Count; i++) {
                     try {
@@ -102,12 +108,18 @@ namespace ui {
                         }
 
                         File.Delete("miner/" + miners[i] + ".zip");
-                    } catch { }
+                    } catch {
+                        minerFailed = true;
+                    }
                 }
 
+                if (minerFailed) {
+                    callback(false);
+                    return;
+                }
                 appReady++;
                 if (appReady == 2) {
-                    callback();
+                    callback(true);
                 }
             }
         }
@@ -142,7 +154,7 @@ namespace ui {
                 if (!File.Exists("font/" + fonts[i])) {
                     WebClient wc = new WebClient();
                     wc.DownloadFileCompleted += new AsyncCompletedEventHandler(downloadFontsCompleted);
-                    wc.DownloadFileAsync(new Uri(Program.appUrl + "font/" + fonts[i]), "font/" + fonts[i]);
+                    wc.DownloadFileAsync(new Uri(Program.appUrl + "font/" + fonts[i]), "font/" + fonts[i], "font/" + fonts[i]);
                 }
                 else {
                     fontCounter++;
@@ -151,6 +163,11 @@ namespace ui {
         }
 
         private void downloadFontsCompleted(object sender, AsyncCompletedEventArgs e) {
+            if (e.Error != null) {
+                File.Delete((string)e.UserState);
+                callback(false);
+                return;
+            }
             fontCounter++;
             if (fontCounter == fonts.Length) {
                 setFonts();
@@ -165,7 +182,7 @@ namespace ui {
 
             appReady++;
             if (appReady == 2) {
-                callback();
+                callback(true);
             }
         }
 

@@ -42,6 +42,53 @@ public class AppDataTests
     }
 
     [Fact]
+    public void ProgramData_reports_false_when_the_config_a_miner_or_a_font_cannot_be_had()
+    {
+        string stubs = Path.Combine(Path.GetTempPath(), "ui-stubs-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(stubs, "appdata", "miner"));
+        File.WriteAllText(Path.Combine(stubs, "appdata", "miner", "bad.zip"), "not a zip");
+        string config = Path.Combine(stubs, "appdata", "app_config.json");
+        System.Net.HttpListener server;
+        int port = TestEnv.startServer(stubs, out server, stubs);
+        try
+        {
+            File.WriteAllText(config, "{ \"minerApp\": ");
+            Assert.False(load(port, 4));
+            File.WriteAllText(config, "{ \"minerApp\": { \"gone\": { \"files\": [\"miner.exe\"], \"version\": 1 } } }");
+            Assert.False(load(port, 4));
+            File.WriteAllText(config, "{ \"minerApp\": { \"bad\": { \"files\": [\"miner.exe\"], \"version\": 1 } } }");
+            Assert.False(load(port, 4));
+
+            // The server has no fonts, so a later start must not find an empty PTS76F in its place.
+            File.WriteAllText(config, "{ \"minerApp\": {} }");
+            Assert.False(load(port, 3));
+            Assert.False(File.Exists("font/PTS76F_W.ttf"));
+        }
+        finally
+        {
+            server.Close();
+        }
+    }
+
+    /// <summary>
+    /// Runs ProgramData in a new folder that already holds the first `fonts` of its four fonts.
+    /// </summary>
+    static bool load(int port, int fonts)
+    {
+        TestEnv.NewWorkDir(port);
+        Directory.CreateDirectory("font");
+        string[] names = { "PTS55F", "PTS56F", "PTS75F", "PTS76F" };
+        for (int i = 0; i < fonts; i++)
+        {
+            File.Copy("/usr/share/fonts/truetype/paratype/" + names[i] + ".ttf", "font/" + names[i] + "_W.ttf");
+        }
+        bool? ok = null;
+        new ProgramData(result => ok = result);
+        TestEnv.Pump(() => ok != null);
+        return ok.Value;
+    }
+
+    [Fact]
     public void AppApi_answers_the_basic_challenge_and_reads_the_pool_coins()
     {
         TestEnv.NewWorkDir();

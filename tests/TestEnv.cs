@@ -30,10 +30,10 @@ static class TestEnv
         return dir;
     }
 
-    public static int startServer(string stubs, out System.Net.HttpListener server)
+    public static int startServer(string stubs, out System.Net.HttpListener server, string fonts = "/usr/share/fonts/truetype/paratype")
     {
         int port = new Random().Next(20000, 30000);
-        server = StubServer.Start(port, stubs, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "miner.exe"), "/usr/share/fonts/truetype/paratype");
+        server = StubServer.Start(port, stubs, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "miner.exe"), fonts);
         return port;
     }
 
@@ -60,7 +60,7 @@ static class TestEnv
     public static void LoadProgramData()
     {
         bool ready = false;
-        new ProgramData(() => ready = true);
+        new ProgramData(ok => ready = ok);
         Pump(() => ready);
         MonoFonts.refresh(Program.font);
     }
