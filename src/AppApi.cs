@@ -38,6 +38,7 @@ namespace ui
         {
             if (client != null && client.IsBusy)
             {
+                client.CancelAsync();
                 client.Dispose();
             }
         }
@@ -54,11 +55,16 @@ namespace ui
         }
 
         /// <summary>
-        /// e.Result throws TargetInvocationException when the download failed or was cancelled. The
-        /// inner catch handles JSON that does not map to AppData.
+        /// A download cancelled by stop() calls back nothing. e.Result throws
+        /// TargetInvocationException when the download failed. The inner catch handles JSON that
+        /// does not map to AppData.
         /// </summary>
         private void parseAppData(object sender, DownloadStringCompletedEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
             try
             {
                 try
