@@ -15,6 +15,8 @@ namespace ui
         MinerData data;
         string address;
         CMD cmd;
+        bool stopped;
+        readonly object cmdLock = new object();
 
         /// <summary>
         /// Shows one running miner for a coin and starts its external process as soon as it is
@@ -210,17 +212,29 @@ namespace ui
         {
             return System.Threading.Tasks.Task.Run<bool>(() =>
             {
-                cmd = new CMD(path, arguments);
+                lock (cmdLock)
+                {
+                    if (!stopped)
+                    {
+                        cmd = new CMD(path, arguments);
+                    }
+                }
                 return true;
             });
         }
 
+        /// <summary>
+        /// Called before the worker thread has started the miner, stop keeps it from starting.
+        /// </summary>
         public void stop()
         {
-            // stop does nothing if it is called before the worker thread has assigned cmd.
-            if(cmd != null)
+            lock (cmdLock)
             {
-                cmd.stop();
+                stopped = true;
+                if(cmd != null)
+                {
+                    cmd.stop();
+                }
             }
         }
 
