@@ -128,6 +128,10 @@ namespace ui
 			{
 				components.Dispose();
 			}
+			if (disposing && coin.Image != null)
+			{
+				coin.Image.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -115,11 +115,19 @@ namespace ui
             showPage(error);
         }
 
+        /// <summary>
+        /// A Wallets page is built anew on each visit, so the one it replaces is disposed of.
+        /// </summary>
         void showPage(Control page)
         {
             page.Dock = DockStyle.Fill;
+            Control old = content.Controls.Count > 0 ? content.Controls[0] : null;
             content.Controls.Clear();
             content.Controls.Add(page);
+            if (old is WalletsPage)
+            {
+                old.Dispose();
+            }
         }
 
         void getStartPage()
@@ -176,6 +184,7 @@ namespace ui
         void stopMining()
         {
             miningPage.stopMinig();
+            miningPage.Dispose();
             miningPage = null;
             miningButton.setText("Start mining");
         }

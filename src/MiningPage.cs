@@ -97,6 +97,16 @@ namespace ui
                 miners[i].stop();
             }
             miners = null;
+            if (ewbfApi != null)
+            {
+                ewbfApi.stop();
+            }
+            ewbfApi = null;
+            activeMiner = null;
+            for (int i = poolPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                poolPanel.Controls[i].Dispose();
+            }
             poolPanel.Controls.Clear();
         }
 

@@ -10,6 +10,10 @@ namespace ui
             {
                 components.Dispose();
             }
+            if (disposing && poolIcon.Image != null)
+            {
+                poolIcon.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -174,6 +174,7 @@ namespace ui
             form.Left = Form1.formPosition[0] + (Form1.formPosition[2] - form.Width) / 2;
             form.Top = Form1.formPosition[1] + (Form1.formPosition[3] - form.Height) / 2;
             form.ShowDialog();
+            form.Dispose();
         }
         /// <summary>
         /// The address is replaced only when this card currently uses oldAdr.

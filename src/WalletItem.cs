@@ -74,6 +74,10 @@ namespace ui
 			{
 				components.Dispose();
 			}
+			if (disposing && icon.Image != null)
+			{
+				icon.Image.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -75,6 +75,7 @@ namespace ui
 			fvs.Left				=	Form1.formPosition[0]+(Form1.formPosition[2]-fvs.Width)/2;
 			fvs.Top					=	Form1.formPosition[1]+(Form1.formPosition[3]-fvs.Height)/2;
 			fvs.ShowDialog	(	);
+			fvs.Dispose();
 		}
 
 		private void arrowLeft_MouseLeave(object sender, EventArgs e)
