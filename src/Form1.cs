@@ -176,14 +176,14 @@ namespace ui
                 return;
             }
             miningPage = new MiningPage();
-            miningPage.startMinig(address, true);
+            miningPage.startMining(address, true);
             miningButton.setText("Stop mining");
             showPage(miningPage);
         }
 
         void stopMining()
         {
-            miningPage.stopMinig();
+            miningPage.stopMining();
             miningPage.Dispose();
             miningPage = null;
             miningButton.setText("Start mining");

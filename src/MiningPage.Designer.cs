@@ -17,8 +17,8 @@ namespace ui
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.poolPanel = new System.Windows.Forms.Panel();
-            this.poolStatConteiner = new System.Windows.Forms.Panel();
-            this.efbfList = new System.Windows.Forms.ListView();
+            this.poolStatContainer = new System.Windows.Forms.Panel();
+            this.ewbfList = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -28,7 +28,7 @@ namespace ui
             this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
             this.viewStatsOnSite = new cButton();
             this.panel1.SuspendLayout();
-            this.poolStatConteiner.SuspendLayout();
+            this.poolStatContainer.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel1
@@ -52,20 +52,20 @@ namespace ui
             this.poolPanel.Size = new System.Drawing.Size(210, 412);
             this.poolPanel.TabIndex = 0;
             // 
-            // poolStatConteiner
+            // poolStatContainer
             // 
-            this.poolStatConteiner.Controls.Add(this.viewStatsOnSite);
-            this.poolStatConteiner.Controls.Add(this.efbfList);
-            this.poolStatConteiner.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.poolStatConteiner.Location = new System.Drawing.Point(238, 0);
-            this.poolStatConteiner.Margin = new System.Windows.Forms.Padding(0);
-            this.poolStatConteiner.Name = "poolStatConteiner";
-            this.poolStatConteiner.Size = new System.Drawing.Size(522, 422);
-            this.poolStatConteiner.TabIndex = 1;
+            this.poolStatContainer.Controls.Add(this.viewStatsOnSite);
+            this.poolStatContainer.Controls.Add(this.ewbfList);
+            this.poolStatContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poolStatContainer.Location = new System.Drawing.Point(238, 0);
+            this.poolStatContainer.Margin = new System.Windows.Forms.Padding(0);
+            this.poolStatContainer.Name = "poolStatContainer";
+            this.poolStatContainer.Size = new System.Drawing.Size(522, 422);
+            this.poolStatContainer.TabIndex = 1;
             // 
-            // efbfList
+            // ewbfList
             // 
-            this.efbfList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.ewbfList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader1,
             this.columnHeader2,
             this.columnHeader3,
@@ -73,13 +73,13 @@ namespace ui
             this.columnHeader5,
             this.columnHeader6,
             this.columnHeader7});
-            this.efbfList.Location = new System.Drawing.Point(0, 42);
-            this.efbfList.Margin = new System.Windows.Forms.Padding(0);
-            this.efbfList.Name = "efbfList";
-            this.efbfList.Size = new System.Drawing.Size(522, 380);
-            this.efbfList.TabIndex = 0;
-            this.efbfList.UseCompatibleStateImageBehavior = false;
-            this.efbfList.View = System.Windows.Forms.View.Details;
+            this.ewbfList.Location = new System.Drawing.Point(0, 42);
+            this.ewbfList.Margin = new System.Windows.Forms.Padding(0);
+            this.ewbfList.Name = "ewbfList";
+            this.ewbfList.Size = new System.Drawing.Size(522, 380);
+            this.ewbfList.TabIndex = 0;
+            this.ewbfList.UseCompatibleStateImageBehavior = false;
+            this.ewbfList.View = System.Windows.Forms.View.Details;
             // 
             // columnHeader1
             // 
@@ -137,21 +137,21 @@ namespace ui
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.poolStatConteiner);
+            this.Controls.Add(this.poolStatContainer);
             this.Controls.Add(this.panel1);
             this.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "MiningPage";
             this.Size = new System.Drawing.Size(760, 422);
             this.panel1.ResumeLayout(false);
-            this.poolStatConteiner.ResumeLayout(false);
+            this.poolStatContainer.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel poolPanel;
-        private System.Windows.Forms.Panel poolStatConteiner;
-        private System.Windows.Forms.ListView efbfList;
+        private System.Windows.Forms.Panel poolStatContainer;
+        private System.Windows.Forms.ListView ewbfList;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;

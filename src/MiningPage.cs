@@ -22,16 +22,16 @@ namespace ui
 
             mainLabel = new Label();
             mainLabel.Dock = DockStyle.Fill;
-            mainLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            mainLabel.TextAlign = ContentAlignment.MiddleCenter;
             mainLabel.Text = "Select pool to get statistics";
-            mainLabel.Font = new System.Drawing.Font(Program.font.Families[0], 14, FontStyle.Bold);
-            poolStatConteiner.Controls.Add(mainLabel);
+            mainLabel.Font = new Font(Program.font.Families[0], 14, FontStyle.Bold);
+            poolStatContainer.Controls.Add(mainLabel);
         }
 
         /// <summary>
         /// Covers the statistics list with the prompt label until a miner is selected.
         /// </summary>
-        public void startMinig(Dictionary<string, string> address, bool flag)
+        public void startMining(Dictionary<string, string> address, bool flag)
         {
             mainLabel.BringToFront();
             this.address = address;
@@ -57,10 +57,10 @@ namespace ui
             if (minerList.Count > 6)
             {
                 panel1.Padding = new Padding(5);
-                Panel pE = new Panel();
-                pE.Size = new Size(5, 5);
-                pE.Location = new Point(5, minerList.Count * (64 + 5));
-                poolPanel.Controls.Add(pE);
+                Panel spacer = new Panel();
+                spacer.Size = new Size(5, 5);
+                spacer.Location = new Point(5, minerList.Count * (64 + 5));
+                poolPanel.Controls.Add(spacer);
             }
         }
         /// <summary>
@@ -82,15 +82,15 @@ namespace ui
             }
             activeMiner = miners[number];
             activeMiner.setActive(true);
-            this.efbfList.BringToFront();
+            this.ewbfList.BringToFront();
             viewStatsOnSite.BringToFront();
-            ewbfApi = new EwbfApi(this.efbfList, activeMiner.apiAddress);
+            ewbfApi = new EwbfApi(this.ewbfList, activeMiner.apiAddress);
         }
         /// <summary>
-        /// miners is null afterwards, so startMinig must run again before minerClick or stopMinig
+        /// miners is null afterwards, so startMining must run again before minerClick or stopMining
         /// is called.
         /// </summary>
-        public void stopMinig()
+        public void stopMining()
         {
             for (int i = 0; i < miners.Count; i++)
             {

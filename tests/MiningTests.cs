@@ -39,7 +39,7 @@ public class MiningTests
         Program.miningConfig.coins = TestEnv.Coins();
         Program.settingsData.data.program.gpuTempLimit = 75;
         MiningPage page = new MiningPage();
-        page.startMinig(new Dictionary<string, string> { { "BTG", "g1" } }, true);
+        page.startMining(new Dictionary<string, string> { { "BTG", "g1" } }, true);
         MiningPageMiner panel = Assert.Single(TestEnv.Get<List<MiningPageMiner>>(page, "miners"));
         TestEnv.Pump(() => TestEnv.Get<CMD>(panel, "cmd") != null);
         System.Diagnostics.Process miner = TestEnv.Get<System.Diagnostics.Process>(TestEnv.Get<CMD>(panel, "cmd"), "process");
@@ -52,7 +52,7 @@ public class MiningTests
             Assert.Contains("--cuda_devices 0 1 --api 127.0.0.1:40000 --templimit 75 --fee 0 --pec", commandLine);
 
             TestEnv.Pump(() => { try { new TcpClient("127.0.0.1", 40000).Close(); return true; } catch (SocketException) { return false; } });
-            ListView list = TestEnv.Get<ListView>(page, "efbfList");
+            ListView list = TestEnv.Get<ListView>(page, "ewbfList");
             TestEnv.Click(panel);
             TestEnv.Pump(() => list.Items.Count == 2);
             Assert.Equal("1: GPU 1", list.Items[1].Text);
@@ -61,7 +61,7 @@ public class MiningTests
             Assert.Empty(list.Items);
             page.appTick();
 
-            page.stopMinig();
+            page.stopMining();
             TestEnv.Pump(() => miner.HasExited);
             Assert.Empty(list.Items);
         }
