@@ -48,7 +48,7 @@ namespace ui
                     poolIcon.SizeMode = PictureBoxSizeMode.StretchImage;
                     poolIcon.Image = new Bitmap("icons/" + data.coin.symbol + ".png");
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
 
                 }
@@ -202,13 +202,13 @@ namespace ui
         }
         private async void startMining()
         {
-            await startMining2();
+            await startMiningAsync();
         }
         /// <summary>
         /// Starting CMD on a worker thread keeps the UI from blocking. cmd is assigned only after
         /// the thread runs.
         /// </summary>
-        System.Threading.Tasks.Task<bool> startMining2()
+        System.Threading.Tasks.Task<bool> startMiningAsync()
         {
             return System.Threading.Tasks.Task.Run<bool>(() =>
             {

@@ -73,7 +73,7 @@ namespace ui
                 coinIcon.SizeMode = PictureBoxSizeMode.StretchImage;
                 coinIcon.Image = new Bitmap("icons/" + coin.symbol + ".png");
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }
