@@ -13,59 +13,58 @@ namespace ui
 	public	class WalletItem : UserControl
 	{	
 		ApiCoin						coin;
-		WalletsPage.WalletItemClick 				wpCLick;
+		WalletsPage.WalletItemClick 				walletItemClick;
 
 		private	System.ComponentModel.IContainer	components;
 		private	Panel			bg;
 		private	Panel			panel;
-		private	Label			kol;
+		private	Label			count;
 		private	Label			name;
 		private	PictureBox		icon;
 
-		public WalletItem(ApiCoin coin,WalletsPage.WalletItemClick wpCLick, string s)
+		public WalletItem(ApiCoin coin,WalletsPage.WalletItemClick walletItemClick, string s)
 		{
 			InitializeComponent();
 
 			this.coin = coin;
-			this.wpCLick = wpCLick;
+			this.walletItemClick = walletItemClick;
 
 			name.Text = coin.name;
 
-            var fontStyle = new System.Drawing.Font(Program.font.Families[0], 8, FontStyle.Bold);
-            name.Font = fontStyle;
-            kol.Font = fontStyle;
+            Font fontBold = new Font(Program.font.Families[0], 8, FontStyle.Bold);
+            name.Font = fontBold;
+            count.Font = fontBold;
 
             // Without an icon file the loader image from design time stays.
             if(File.Exists("icons/"+coin.symbol+".png"))
 			{
 				icon.SizeMode	=	PictureBoxSizeMode.StretchImage;
-				Bitmap	bitmap	=	new Bitmap("icons/"+coin.symbol+".png");
-				icon.Image		=	bitmap;
+				icon.Image		=	new Bitmap("icons/"+coin.symbol+".png");
 			}
 
 			// With no saved addresses, the designer text "0" stays. The count is read only here,
 			// so it is not refreshed later.
 			if (Program.settingsData.data.wallets.ContainsKey(coin.symbol) &&	Program.settingsData.data.wallets[coin.symbol].Count > 0)
 			{
-				kol.Text = Program.settingsData.data.wallets[coin.symbol].Count.ToString();
+				count.Text = Program.settingsData.data.wallets[coin.symbol].Count.ToString();
 			}
 		}
 
 		private void icon_MouseEnter(object sender, EventArgs e)
 		{
 			// bg has 2px padding, so its colour shows as a border around the white panel.
-			bg		.BackColor	=	System.Drawing.Color.FromArgb(0,209,191);
-			panel	.BackColor	=	System.Drawing.Color.FromArgb(255,255,255);
+			bg		.BackColor	=	Color.FromArgb(0,209,191);
+			panel	.BackColor	=	Color.FromArgb(255,255,255);
 		}
 
 		private void icon_MouseLeave(object sender, EventArgs e)
 		{
-			bg.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+			bg.BackColor = Color.FromArgb(255, 255, 255);
 		}
 
 		private void icon_Click(object sender, EventArgs e)
 		{
-			wpCLick(coin);
+			walletItemClick(coin);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -87,7 +86,7 @@ namespace ui
 			this.panel	=	new Panel();
 			this.icon	=	new PictureBox();
 			this.name	=	new Label();
-			this.kol	=	new Label();
+			this.count	=	new Label();
 			this.bg.SuspendLayout();
 			this.panel.SuspendLayout();
 			((ISupportInitialize)(this.icon)).BeginInit();
@@ -111,7 +110,7 @@ namespace ui
 			// 
 			this.panel.Controls.Add(this.icon);
 			this.panel.Controls.Add(this.name);
-			this.panel.Controls.Add(this.kol);
+			this.panel.Controls.Add(this.count);
 			this.panel.Dock = DockStyle.Fill;
 			this.panel.Location = new Point(2, 2);
 			this.panel.Margin = new Padding(0);
@@ -150,19 +149,19 @@ namespace ui
 			this.name.MouseEnter += new EventHandler(this.icon_MouseEnter);
 			this.name.MouseLeave += new EventHandler(this.icon_MouseLeave);
 			// 
-			// kol
+			// count
 			// 
-			this.kol.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
-			this.kol.ForeColor = Color.FromArgb(51, 51, 51);
-			this.kol.Location = new Point(2, 2);
-			this.kol.Name = "kol";
-			this.kol.Size = new Size(92, 18);
-			this.kol.TabIndex = 0;
-			this.kol.Text = "0";
-			this.kol.TextAlign = ContentAlignment.MiddleRight;
-			this.kol.Click += new EventHandler(this.icon_Click);
-			this.kol.MouseEnter += new EventHandler(this.icon_MouseEnter);
-			this.kol.MouseLeave += new EventHandler(this.icon_MouseLeave);
+			this.count.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+			this.count.ForeColor = Color.FromArgb(51, 51, 51);
+			this.count.Location = new Point(2, 2);
+			this.count.Name = "count";
+			this.count.Size = new Size(92, 18);
+			this.count.TabIndex = 0;
+			this.count.Text = "0";
+			this.count.TextAlign = ContentAlignment.MiddleRight;
+			this.count.Click += new EventHandler(this.icon_Click);
+			this.count.MouseEnter += new EventHandler(this.icon_MouseEnter);
+			this.count.MouseLeave += new EventHandler(this.icon_MouseLeave);
 			// 
 			// WalletItem
 			// 

@@ -41,41 +41,41 @@ namespace ui
 			wallets		=	new List<WalletItem>();
 			int	x		=	0;
 			int	y		=	0;
-			int	kol		=	0;
+			int	column		=	0;
 
-			for (int ii = 0; ii < coins.Count; ii++)
+			for (int i = 0; i < coins.Count; i++)
 			{
-				x	=	8 + kol*108;
-				WalletItem	ww	=	new WalletItem(coins[ii], walletClick,null);
-				ww.Location		=	new Point(x,8+	y*108);
-				panel.Controls	.Add(ww);
-				wallets			.Add(ww);
-				kol				++;				
-				if(kol == 7)
+				x	=	8 + column*108;
+				WalletItem	item	=	new WalletItem(coins[i], walletClick,null);
+				item.Location		=	new Point(x,8+	y*108);
+				panel.Controls	.Add(item);
+				wallets			.Add(item);
+				column				++;				
+				if(column == 7)
 				{
 					y		++;
-					kol		=	0;
+					column		=	0;
 				}
 			}
 			// y counts completed rows. Past four rows, an empty 8x8 panel at y*108 adds to the
 			// panel's scroll extent.
 			if(y	>	4)
 			{
-				Panel	pp		=	new Panel();
-				pp.Size			=	new Size(8,8);
-				pp.Location		=	new Point(0,y*108);
-				panel			.Controls.Add(pp);
+				Panel	spacer		=	new Panel();
+				spacer.Size			=	new Size(8,8);
+				spacer.Location		=	new Point(0,y*108);
+				panel			.Controls.Add(spacer);
 			}
 		}
 
 		void	walletClick(	ApiCoin coin	)
 		{
-			FormAddressList	fvs		=	new FormAddressList(coin,null, null);
+			FormAddressList	form		=	new FormAddressList(coin,null, null);
 			// Centres the modal dialog on formPosition, read as left, top, width, height.
-			fvs.Left				=	Form1.formPosition[0]+(Form1.formPosition[2]-fvs.Width)/2;
-			fvs.Top					=	Form1.formPosition[1]+(Form1.formPosition[3]-fvs.Height)/2;
-			fvs.ShowDialog	(	);
-			fvs.Dispose();
+			form.Left				=	Form1.formPosition[0]+(Form1.formPosition[2]-form.Width)/2;
+			form.Top					=	Form1.formPosition[1]+(Form1.formPosition[3]-form.Height)/2;
+			form.ShowDialog	(	);
+			form.Dispose();
 		}
 
 		private void arrowLeft_MouseLeave(object sender, EventArgs e)

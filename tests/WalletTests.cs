@@ -87,7 +87,7 @@ public class WalletTests
         int back = 0;
         WalletsPage page = new WalletsPage(() => back++, coins);
         List<WalletItem> tiles = TestEnv.Get<List<WalletItem>>(page, "wallets");
-        Assert.Equal(new[] { "0", "0", "2" }, tiles.ConvertAll(t => TestEnv.Get<Label>(t, "kol").Text));
+        Assert.Equal(new[] { "0", "0", "2" }, tiles.ConvertAll(t => TestEnv.Get<Label>(t, "count").Text));
 
         FormAddressList form = new FormAddressList(coins[2], null, null);
         Assert.False(TestEnv.Get<PictureBox>(row(form, 0), "arrow").Visible);
