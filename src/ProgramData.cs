@@ -7,7 +7,6 @@ using System.Net;
 using System.Reflection;
 using Ionic.Zip;
 using LitJson;
-using ui;
 
 namespace ui {
     class ProgramData {
@@ -72,7 +71,7 @@ namespace ui {
                             minerCounter++;
 
                             WebClient wc = new WebClient();
-                            wc.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(downloadMinerCompleted);
+                            wc.DownloadFileCompleted += new AsyncCompletedEventHandler(downloadMinerCompleted);
                             wc.DownloadFileAsync(new Uri(Program.appUrl + "miner/" + entry.Key + ".zip"), "miner/" + entry.Key + ".zip");
 
                             break;
@@ -125,19 +124,19 @@ namespace ui {
         }
 
         private void getFonts() {
-            bool fFontFileExists = false;
+            bool fontFileMissing = false;
             if (!Directory.Exists("font")) {
-                fFontFileExists = true;
+                fontFileMissing = true;
             }
             else {
-                for (int i = 0; i < 4; i++) {
+                for (int i = 0; i < fonts.Length; i++) {
                     if (!File.Exists("font/" + fonts[i])) {
-                        fFontFileExists = true;
+                        fontFileMissing = true;
                         break;
                     }
                 }
             }
-            if (fFontFileExists) {
+            if (fontFileMissing) {
                 downloadFonts();
             }
             else {
@@ -150,7 +149,7 @@ namespace ui {
             if (!Directory.Exists("font")) {
                 Directory.CreateDirectory("font");
             }
-            for (int i = 0; i < 4; i++) {
+            for (int i = 0; i < fonts.Length; i++) {
                 if (!File.Exists("font/" + fonts[i])) {
                     WebClient wc = new WebClient();
                     wc.DownloadFileCompleted += new AsyncCompletedEventHandler(downloadFontsCompleted);
@@ -176,7 +175,7 @@ namespace ui {
 
         private void setFonts() {
             Program.font = new PrivateFontCollection();
-            for (int i = 0; i < 4; i++) {
+            for (int i = 0; i < fonts.Length; i++) {
                 Program.font.AddFontFile("font/" + fonts[i]);
             }
 
@@ -189,7 +188,7 @@ namespace ui {
         private void deleteAllFilesInDir(string name) {
             DirectoryInfo di = new DirectoryInfo(name);
 
-            foreach (System.IO.FileInfo file in di.GetFiles()) {
+            foreach (FileInfo file in di.GetFiles()) {
                 File.Delete(name + "/" + file.Name);
             }
         }
