@@ -26,7 +26,7 @@ namespace ui {
 
             /* WIDGETS DATA */
 
-            // 7: Default region
+            // Default region
             serverLocationUS.setData(true, false, "USA");
             // Each region box is set up as a radio-style option; the click handlers below enforce
             // one choice.
@@ -34,25 +34,25 @@ namespace ui {
             serverLocationAS.setData(true, false, "Asia");
 
             /* FONTS */
-            Font fr = new Font(Program.font.Families[0], 12f);
-            this.workerNamePrefix.Font = fr;
-            this.workerNamePrefixCpuLabel.Font = fr;
-            this.workerNamePrefixNvidiaLabel.Font = fr;
-            this.workerNamePrefixAmdLabel.Font = fr;
-            this.workerNamePrefixCpu.Font = fr;
-            this.workerNamePrefixNvidia.Font = fr;
-            this.workerNamePrefixAmd.Font = fr;
+            Font fontRegular = new Font(Program.font.Families[0], 12f);
+            this.workerNamePrefix.Font = fontRegular;
+            this.workerNamePrefixCpuLabel.Font = fontRegular;
+            this.workerNamePrefixNvidiaLabel.Font = fontRegular;
+            this.workerNamePrefixAmdLabel.Font = fontRegular;
+            this.workerNamePrefixCpu.Font = fontRegular;
+            this.workerNamePrefixNvidia.Font = fontRegular;
+            this.workerNamePrefixAmd.Font = fontRegular;
 
-            this.defaultRegion.Font = fr;
+            this.defaultRegion.Font = fontRegular;
 
-            this.cardTempLimitLabel.Font = fr;
+            this.cardTempLimitLabel.Font = fontRegular;
             this.cardTempLimitValue.Font = new Font(Program.font.Families[0], 12f, FontStyle.Bold);
-            this.deg.Font = fr;
+            this.deg.Font = fontRegular;
 
             autostartMining.setData(false, false, "Autostart mining");
             minerDefFee.setData(false, false, "Miner def fee");
 
-            this.nvidiaEquihashMiner.Font = fr;
+            this.nvidiaEquihashMiner.Font = fontRegular;
             nvidiaEquihashMinerEWBF.setData(true, false, "EWBF");
             nvidiaEquihashMinerDSTM.setData(true, false, "DSTM");
             nvidiaEquihashMinerBminer.setData(true, false, "Bminer");
@@ -122,8 +122,7 @@ namespace ui {
         // Value change 'TrackBar'
         private void trackBar_ValueChanged(object sender, EventArgs e) {
             // Keeps the value label in step with the slider, whose range is 60 to 90.
-            string newInr = trackBar.Value.ToString();
-            this.cardTempLimitValue.Text = newInr;
+            this.cardTempLimitValue.Text = trackBar.Value.ToString();
         }
 
         // Click on 'nvidiaEquihashMinerBminer'
@@ -161,7 +160,7 @@ namespace ui {
             // default value rather than the previously stored one.
             ProgramSettings data = new ProgramSettings();
 
-            // 7: default region
+            // Default region
                  if (serverLocationUS.isChecked()) { data.defaultRegion = "us"; }
             else if (serverLocationEU.isChecked()) { data.defaultRegion = "eu"; }
             else if (serverLocationAS.isChecked()) { data.defaultRegion = "as"; }
@@ -183,9 +182,9 @@ namespace ui {
             else if (nvidiaEquihashMinerBminer.isChecked()) { data.nvidiaEquihashMiner = "bminer"; }
 
             // Worker name prefix
-            string cpu = workerNamePrefixCpu.Text.ToString();
-            string nv = workerNamePrefixNvidia.Text.ToString();
-            string amd = workerNamePrefixAmd.Text.ToString();
+            string cpu = workerNamePrefixCpu.Text;
+            string nv = workerNamePrefixNvidia.Text;
+            string amd = workerNamePrefixAmd.Text;
 
             // Prefix by default
             if (cpu == null || cpu.Length == 0) { cpu = Properties.Settings.Default["wncpupx"].ToString(); }
@@ -233,28 +232,28 @@ namespace ui {
 
         private void setSettingsData(ProgramSettings data) {
 
-            bool[] a = new bool[3];
+            bool[] checks = new bool[3];
             // The flags are cleared again before the miner block because the array is reused for a
             // second group of three.
-            for (int i=0; i<3; i++) { a[i]=false; }
+            for (int i=0; i<3; i++) { checks[i]=false; }
 
-            // 7: serverLocation
+            // serverLocation
             string v = data.defaultRegion;
                  // An unknown or null region leaves all three boxes unchecked; save then writes no
                  // region and the field keeps the new object's default.
-                 if (v == "us") { a[0]=true; }
-            else if (v == "eu") { a[1]=true; }
-            else if (v == "as") { a[2]=true; }
+                 if (v == "us") { checks[0]=true; }
+            else if (v == "eu") { checks[1]=true; }
+            else if (v == "as") { checks[2]=true; }
 
             // Worker name prefix
             this.workerNamePrefixCpu.Text = data.wncpupx;
             this.workerNamePrefixNvidia.Text = data.wnnvidiapx;
             this.workerNamePrefixAmd.Text = data.wnamdpx;
 
-            // 7: set server location
-            this.serverLocationUS.setChecked(a[0]);
-            this.serverLocationEU.setChecked(a[1]);
-            this.serverLocationAS.setChecked(a[2]);
+            // Set server location
+            this.serverLocationUS.setChecked(checks[0]);
+            this.serverLocationEU.setChecked(checks[1]);
+            this.serverLocationAS.setChecked(checks[2]);
 
             // Set autostart mining
             this.autostartMining.setChecked(data.autostartMining);
@@ -270,19 +269,19 @@ namespace ui {
 
             /* ----- */
 
-            for (int i=0; i<3; i++) { a[i]=false; }
+            for (int i=0; i<3; i++) { checks[i]=false; }
 
             // Nvidia equihash miner
             v = data.nvidiaEquihashMiner;
                  // Same rule as the region: an unrecognised miner name unchecks all three miner
                  // boxes.
-                 if (v == "ewbf") { a[0]=true; }
-            else if (v == "dstm") { a[1]=true; }
-            else if (v == "bminer") { a[2]=true; }
+                 if (v == "ewbf") { checks[0]=true; }
+            else if (v == "dstm") { checks[1]=true; }
+            else if (v == "bminer") { checks[2]=true; }
 
-            this.nvidiaEquihashMinerEWBF.setChecked(a[0]);
-            this.nvidiaEquihashMinerDSTM.setChecked(a[1]);
-            this.nvidiaEquihashMinerBminer.setChecked(a[2]);
+            this.nvidiaEquihashMinerEWBF.setChecked(checks[0]);
+            this.nvidiaEquihashMinerDSTM.setChecked(checks[1]);
+            this.nvidiaEquihashMinerBminer.setChecked(checks[2]);
 
         }
 
