@@ -47,7 +47,7 @@ namespace ui
         {
             // This process-wide setting limits later connections to TLS 1.2, and it has to be set
             // before the request starts.
-            System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             // Each call adds another handler, so after two calls a single download runs
             // parseAppData twice.
             client.DownloadStringCompleted += new DownloadStringCompletedEventHandler(parseAppData);

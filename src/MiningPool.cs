@@ -87,7 +87,7 @@ namespace ui
 
             wc.DownloadFileAsync(
                 // Param1 = Link of file
-                new System.Uri(Program.appUrl + "icons/" + coin.symbol + ".png"),
+                new Uri(Program.appUrl + "icons/" + coin.symbol + ".png"),
                 // Param2 = Path to save
                 "icons/" + coin.symbol + ".png"
             );
